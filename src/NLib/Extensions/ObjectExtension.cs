@@ -1,5 +1,3 @@
-using NLib;
-
 namespace NLib.Extensions
 {
     /// <summary>
